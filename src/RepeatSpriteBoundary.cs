@@ -1,0 +1,42 @@
+using UnityEngine;
+
+[RequireComponent(typeof(SpriteRenderer))]
+public class RepeatSpriteBoundary : MonoBehaviour {
+	private SpriteRenderer sprite;
+	private int parentSpriteLayer;
+	public bool isPivotCenter = true;
+	
+	void Awake () {
+		Vector3 firstPos = transform.position;
+		sprite = GetComponent<SpriteRenderer>();
+		Vector2 newSpriteSize = new Vector2(
+										sprite.bounds.size.x / transform.localScale.x, 
+										sprite.bounds.size.y / transform.localScale.y
+		);
+		float unit = newSpriteSize.x;
+		GameObject emptyParent = new GameObject();
+		SpriteRenderer emptyParentComponent = emptyParent.AddComponent<SpriteRenderer>();
+		
+		emptyParent.transform.position = transform.position;
+		emptyParentComponent.sprite = sprite.sprite;
+		parentSpriteLayer = sprite.sortingLayerID;
+		
+		if (isPivotCenter) {
+			firstPos.x = firstPos.x + sprite.bounds.size.x / 2 - newSpriteSize.x / 2;
+			firstPos.y = firstPos.y + sprite.bounds.size.y / 2 - newSpriteSize.y / 2 + 0.01f;
+		}
+		
+		for (int j = 0; j < Mathf.Round(transform.localScale.x); j++) {
+			for (int k = 0; k < Mathf.Round(transform.localScale.y); k++) {
+				GameObject obj;
+				obj = Object.Instantiate(emptyParent);
+				obj.transform.position = firstPos - new Vector3(j, k, 0) * unit;
+				obj.transform.parent = transform;
+				obj.GetComponent<SpriteRenderer>().sortingLayerID = parentSpriteLayer;
+			}
+		}
+	
+		emptyParent.transform.parent = transform;
+		sprite.enabled = false;
+	}
+}
