@@ -30,11 +30,8 @@ namespace UnityEngine {
 	public class Object {
 		public static GameObject Instantiate(GameObject original) {
 			GameObject copy = new();
-			copy.components = original.components.ConvertAll(c => {
-				Component component = (Component)c.MemberwiseClone();
-				component.gameObject = copy;
-				return component;
-			});
+			copy.components = original.components.ConvertAll(c => (Component)c.MemberwiseClone());
+			copy.components.ForEach(c => c.gameObject = copy);
 			return copy;
 		}
 	}
@@ -65,11 +62,7 @@ namespace UnityEngine {
 	public class Transform : Component {
 		public Vector3 position, localScale = new(1, 1, 1);
 		public List<Transform> children = new();
-		private Transform parentTransform;
-		public Transform parent {
-			get => parentTransform;
-			set { parentTransform = value; value.children.Add(this); }
-		}
+		public Transform parent { get; set { field = value; value.children.Add(this); } }
 	}
 
 	public class MonoBehaviour : Component { }
