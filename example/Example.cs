@@ -1,7 +1,7 @@
 // Example scene: does Unity's part for the three scripts and prints what they did.
 using UnityEngine;
 
-Sprite sprite = new(new(256, 128), new(64, 32, 64, 64));
+Sprite sprite = new(new(256, 128), new(64, 32, 32, 64));
 GameObject ground = new();
 ground.transform.localScale = new(3, 2, 1);
 ground.AddComponent<SpriteRenderer>().sprite = sprite;

@@ -30,7 +30,7 @@ public class RepeatSpriteBoundary : MonoBehaviour {
 			for (int k = 0; k < Mathf.Round(transform.localScale.y); k++) {
 				GameObject obj;
 				obj = Object.Instantiate(emptyParent);
-				obj.transform.position = firstPos - new Vector3(j, k, 0) * unit;
+				obj.transform.position = firstPos - new Vector3(j * unit, k * newSpriteSize.y, 0);
 				obj.transform.parent = transform;
 				obj.GetComponent<SpriteRenderer>().sortingLayerID = parentSpriteLayer;
 			}

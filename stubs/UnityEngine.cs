@@ -8,7 +8,6 @@ namespace UnityEngine {
 	public record struct Vector2(float x, float y);
 	public record struct Vector3(float x, float y, float z) {
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
-		public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
 	}
 	public record struct Rect(float x, float y, float width, float height);
 	public record struct Bounds(Vector3 size);
