@@ -7,7 +7,8 @@ ground.transform.localScale = new(3, 2, 1);
 ground.AddComponent<SpriteRenderer>().sprite = sprite;
 ground.AddComponent<RepeatSpriteBoundary>().SendMessageUpwards("Awake");
 foreach (Transform tile in ground.transform.children)
-	Debug.Log(tile.position);
+	if (tile.GetComponent<Renderer>().enabled)
+		Debug.Log(tile.position);
 
 SpriteTexture spriteTexture = ground.AddComponent<SpriteTexture>();
 spriteTexture.sprite = sprite;

@@ -37,6 +37,7 @@ public class RepeatSpriteBoundary : MonoBehaviour {
 		}
 	
 		emptyParent.transform.parent = transform;
+		emptyParentComponent.enabled = false;
 		sprite.enabled = false;
 	}
 }
