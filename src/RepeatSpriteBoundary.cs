@@ -13,11 +13,11 @@ public class RepeatSpriteBoundary : MonoBehaviour {
 										sprite.bounds.size.x / transform.localScale.x, 
 										sprite.bounds.size.y / transform.localScale.y
 		);
-		GameObject emptyParent = new GameObject();
-		SpriteRenderer emptyParentComponent = emptyParent.AddComponent<SpriteRenderer>();
+		GameObject template = new GameObject();
+		SpriteRenderer templateRenderer = template.AddComponent<SpriteRenderer>();
 		
-		emptyParent.transform.position = transform.position;
-		emptyParentComponent.sprite = sprite.sprite;
+		template.transform.position = transform.position;
+		templateRenderer.sprite = sprite.sprite;
 		parentSpriteLayer = sprite.sortingLayerID;
 		
 		if (isPivotCenter) {
@@ -27,15 +27,15 @@ public class RepeatSpriteBoundary : MonoBehaviour {
 		
 		for (int j = 0; j < Mathf.Round(transform.localScale.x); j++) {
 			for (int k = 0; k < Mathf.Round(transform.localScale.y); k++) {
-				GameObject obj = Object.Instantiate(emptyParent);
+				GameObject obj = Object.Instantiate(template);
 				obj.transform.position = firstPos - new Vector3(j * newSpriteSize.x, k * newSpriteSize.y, 0);
 				obj.transform.parent = transform;
 				obj.GetComponent<SpriteRenderer>().sortingLayerID = parentSpriteLayer;
 			}
 		}
 	
-		emptyParent.transform.parent = transform;
-		emptyParentComponent.enabled = false;
+		template.transform.parent = transform;
+		templateRenderer.enabled = false;
 		sprite.enabled = false;
 	}
 }
