@@ -13,6 +13,7 @@ public class RepeatSpriteBoundary : MonoBehaviour {
 										sprite.bounds.size.x / transform.localScale.x, 
 										sprite.bounds.size.y / transform.localScale.y
 		);
+		float unit = newSpriteSize.x;
 		GameObject template = new GameObject();
 		SpriteRenderer templateRenderer = template.AddComponent<SpriteRenderer>();
 		
@@ -27,8 +28,9 @@ public class RepeatSpriteBoundary : MonoBehaviour {
 		
 		for (int j = 0; j < Mathf.Round(transform.localScale.x); j++) {
 			for (int k = 0; k < Mathf.Round(transform.localScale.y); k++) {
-				GameObject obj = Object.Instantiate(template);
-				obj.transform.position = firstPos - new Vector3(j * newSpriteSize.x, k * newSpriteSize.y, 0);
+				GameObject obj;
+				obj = Object.Instantiate(template);
+				obj.transform.position = firstPos - new Vector3(j * unit, k * newSpriteSize.y, 0);
 				obj.transform.parent = transform;
 				obj.GetComponent<SpriteRenderer>().sortingLayerID = parentSpriteLayer;
 			}
